@@ -41,6 +41,130 @@ namespace NBioServicex64
         bool CheckService();
    
     }
+
+	public class NBioDevice
+	{
+		public int DeviceID;
+		public string DeviceName;
+	}
+
+	public class NBioEnrolledFP
+	{
+		public int ErrorCode;
+		public string TextFIR;
+	}
+
+	public class NBioReturnType
+	{
+		public int ErrorCode;
+		public string TextFIR, FirID;
+	}
+
+	[ServiceBehavior(InstanceContextMode = InstanceContextMode.Single)]
+	public class NBioSrvx64 : INBioSrvx64
+	{
+		static NBioBSP bsp = new NBioBSP();
+		IDevice device = (IDevice)bsp.Device;
+		IExtraction extraction = (IExtraction)bsp.Extraction;
+		IMatching matching = (IMatching)bsp.Matching;
+		Dictionary<string, Dictionary<string, string>> verifySets = new Dictionary<string, Dictionary<string, string>>();
+
+		static void Main()
+		{
+			new ServiceHost(typeof(NBioSrvx64), new Uri("http://localhost:8000/NBioSrvx64")).Open();
+			Console.ReadLine();
+		}
+
+		public List<NBioDevice> CheckDevice(int DeviceID)
+		{
+			var devices = new List<NBioDevice>();
+			device.Enumerate();
+			for (int i = 0; i < device.EnumCount; i++)
+			{
+				if (DeviceID == 255 || DeviceID == device.get_EnumDeviceID(i))
+				{
+					devices.Add(new NBioDevice { DeviceID = device.get_EnumDeviceID(i), DeviceName = device.get_EnumDeviceName(i) });
+				}
+			}
+			return devices;
+		}
+
+		public NBioEnrolledFP EnrollFP(int DeviceID, string StoredTextFIR, int MaxFingerCount, int SecurityLevel, int ParentWindowHandle)
+		{
+			device.Open(DeviceID);
+			extraction.MaxFingerForEnroll = MaxFingerCount;
+			extraction.EnrollSecurityLevel = SecurityLevel;
+			extraction.ParentWnd = ParentWindowHandle;
+			extraction.Enroll(null, StoredTextFIR);
+			device.Close(DeviceID);
+			return new NBioEnrolledFP { ErrorCode = extraction.ErrorCode, TextFIR = extraction.TextEncodeFIR };
+		}
+
+		Dictionary<string, string> VerifySet(string ClientID)
+		{
+			if (!verifySets.ContainsKey(ClientID))
+			{
+				verifySets[ClientID] = new Dictionary<string, string>();
+			}
+			return verifySets[ClientID];
+		}
+
+		public void AppendFPForVerify(string ClientID, string FirID, string StoredFIR)
+		{
+			VerifySet(ClientID)[FirID] = StoredFIR;
+		}
+
+		public void ClearFPForVerify(string ClientID)
+		{
+			VerifySet(ClientID).Clear();
+		}
+
+		public void RemoveFPByID(string ClientID, string FirId)
+		{
+			VerifySet(ClientID).Remove(FirId);
+		}
+
+		public NBioReturnType VerifyMatchUsingHamster(string ClientID, int DeviceId, int SecurityLevel)
+		{
+			var capture = ExtractOnly(DeviceId);
+			return capture.ErrorCode != 0 ? capture : VerifyMatchUsingFir(ClientID, capture.TextFIR, SecurityLevel);
+		}
+
+		public NBioReturnType VerifyMatchUsingFir(string ClientId, string ExtractedFir, int SecurityLevel)
+		{
+			matching.SecurityLevel = SecurityLevel;
+			foreach (var stored in VerifySet(ClientId))
+			{
+				matching.VerifyMatch(ExtractedFir, stored.Value);
+				if (matching.MatchingResult != 0)
+				{
+					return new NBioReturnType { FirID = stored.Key };
+				}
+			}
+			return new NBioReturnType();
+		}
+
+		public bool CheckFinger(int DeviceId)
+		{
+			device.Open(DeviceId);
+			bool finger = device.CheckFinger != 0;
+			device.Close(DeviceId);
+			return finger;
+		}
+
+		public NBioReturnType ExtractOnly(int DeviceId)
+		{
+			device.Open(DeviceId);
+			extraction.Capture(1);
+			device.Close(DeviceId);
+			return new NBioReturnType { ErrorCode = extraction.ErrorCode, TextFIR = extraction.TextEncodeFIR };
+		}
+
+		public bool CheckService()
+		{
+			return true;
+		}
+	}
 }
 
 
